@@ -12,16 +12,16 @@ namespace SendMarkerDemo
         static void Main(string[] args)
         {
 
-            bool noDisplay = true;
+            bool showWindow = true;
 
             // hack in some max opening paramters
             if (args.Length > 0 && args[0].ToLower() == "-addlabel")
             {
                 Impl.SendMarker((args.Length>1 && args[1]!=null) ? args[1] : string.Empty);
-                noDisplay = false;
+                showWindow = false;
             }
 
-            if (noDisplay)
+            if (showWindow)
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
